@@ -1,0 +1,13 @@
+namespace GalraZo.CTPInterop
+{
+    public class ErrorReturnOrderInsertEventArgs : CTPEventArgs
+    {
+        public CThostFtdcInputOrderField Order;
+
+        internal ErrorReturnOrderInsertEventArgs(CThostFtdcInputOrderField order, CTPResponseInfo rspInfo) :        
+            base(rspInfo, 0, true)
+        {
+            this.Order = order;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace GalraZo.CTPInterop
+{
+    public class FrontConnectedEventArgs
+    {
+        public FrontConnectedEventArgs() { }
+    }
+
+}

@@ -1,0 +1,12 @@
+namespace GalraZo.CTPInterop
+{
+    public class QueryDepthMarketDataEventArgs : CTPEventArgs
+    {
+        public CThostFtdcDepthMarketDataField DepthMarketData;
+
+        internal QueryDepthMarketDataEventArgs(CThostFtdcDepthMarketDataField depthMarketData)             
+        {
+            this.DepthMarketData = depthMarketData;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace GalraZo.CTPInterop
+{
+    public class QueryInvestorPositionDetailEventArgs : CTPEventArgs
+    {
+        public CThostFtdcInvestorPositionDetailField PositionDetail;
+
+        internal QueryInvestorPositionDetailEventArgs(CThostFtdcInvestorPositionDetailField positionDetail, CTPResponseInfo rspInfo, int requestID, bool islast) :
+            base(rspInfo, requestID, islast)
+        {
+            this.PositionDetail = positionDetail;
+        }
+    }
+}

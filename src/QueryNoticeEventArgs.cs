@@ -1,0 +1,11 @@
+using System;
+
+namespace GalraZo.CTPInterop
+{
+    public class QueryNoticeEventArgs : CTPEventArgs
+    {
+        internal QueryNoticeEventArgs(IntPtr data, CTPResponseInfo rspInfo, int requestID, bool islast) :
+            base(rspInfo, requestID, islast)
+        { }
+    }
+}

@@ -1,0 +1,13 @@
+namespace GalraZo.CTPInterop
+{
+    public class QuerySettlementInfoEventArgs : CTPEventArgs
+    {
+        public CThostFtdcSettlementInfoField o;
+
+        internal QuerySettlementInfoEventArgs(CThostFtdcSettlementInfoField data, CTPResponseInfo rspInfo, int requestID, bool islast) :
+            base(rspInfo, requestID, islast)
+        {
+            this.o = data;
+        }
+    }
+}

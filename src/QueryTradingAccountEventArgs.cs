@@ -1,0 +1,13 @@
+namespace GalraZo.CTPInterop
+{
+    public class QueryTradingAccountEventArgs : CTPEventArgs
+    {
+        public CThostFtdcTradingAccountField Account;
+
+        internal QueryTradingAccountEventArgs(CThostFtdcTradingAccountField account, CTPResponseInfo rspInfo, int requestID, bool islast):            
+            base(rspInfo, requestID, islast)
+        {
+            this.Account = account;
+        }
+    }
+}

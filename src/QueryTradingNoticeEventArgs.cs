@@ -1,0 +1,13 @@
+namespace GalraZo.CTPInterop
+{
+    public class QueryTradingNoticeEventArgs : CTPEventArgs
+    {
+        public CThostFtdcTradingNoticeField TradingNotice;
+
+        internal QueryTradingNoticeEventArgs(CThostFtdcTradingNoticeField tradingNotice, CTPResponseInfo rspInfo, int requestID, bool islast) :
+            base(rspInfo, requestID, islast)
+        {
+            this.TradingNotice = tradingNotice;
+        }
+    }
+}

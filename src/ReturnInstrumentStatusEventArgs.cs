@@ -1,0 +1,12 @@
+namespace GalraZo.CTPInterop
+{
+    public class ReturnInstrumentStatusEventArgs
+    {
+        public CThostFtdcInstrumentStatusField InstrumentStatus;
+
+        internal ReturnInstrumentStatusEventArgs(CThostFtdcInstrumentStatusField instrumentStatus)
+        {
+            this.InstrumentStatus = instrumentStatus;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace GalraZo.CTPInterop
+{
+    public class ReturnTradeEventArgs : CTPEventArgs
+    {
+        public CThostFtdcTradeField Trade;
+
+        internal ReturnTradeEventArgs(CThostFtdcTradeField trade)
+        {
+            this.Trade = trade;
+        }
+    }
+}

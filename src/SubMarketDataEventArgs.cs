@@ -1,0 +1,14 @@
+using System;
+
+namespace GalraZo.CTPInterop
+{
+    public class SubMarketDataEventArgs : EventArgs
+    {
+        public CThostFtdcSubMarketDataField SubMarketData;
+
+        internal SubMarketDataEventArgs(CThostFtdcSubMarketDataField subMarketData)
+        {
+            this.SubMarketData = subMarketData;
+        }
+    }
+}

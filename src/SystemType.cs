@@ -1,0 +1,9 @@
+namespace GalraZo.CTPInterop
+{
+	public enum SystemType : byte
+	{
+		FutureBankTransfer = (byte)'0',
+		StockBankTransfer,
+		TheThirdPartStore
+	}
+}

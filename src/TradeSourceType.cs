@@ -1,0 +1,8 @@
+namespace GalraZo.CTPInterop
+{
+	public enum TradeSourceType : byte
+	{
+		NORMAL = (byte)'0',
+		QUERY
+	}
+}

@@ -1,0 +1,4 @@
+namespace GalraZo.CTPInterop
+{
+	public delegate void TradingAccountPasswordUpdateEventHandler(CTPTrader trader, TradingAccountPasswordUpdateEventArgs args);
+}

@@ -1,0 +1,4 @@
+namespace GalraZo.CTPInterop
+{
+	public delegate void TransferBankToFutureEventHandler(CTPTrader trader, TransferBankToFutureEventArgs args);
+}

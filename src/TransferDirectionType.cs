@@ -1,0 +1,8 @@
+namespace GalraZo.CTPInterop
+{
+	public enum TransferDirectionType : byte
+	{
+		Out = (byte)'0',
+		In
+	}
+}

@@ -1,0 +1,4 @@
+namespace GalraZo.CTPInterop
+{
+	public delegate void TransferFutureToBankEventHandler(CTPTrader trader, TransferFutureToBankEventArgs args);
+}

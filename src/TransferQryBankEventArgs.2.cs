@@ -1,0 +1,4 @@
+namespace GalraZo.CTPInterop
+{
+	public delegate void TransferQryBankEventHandler(CTPTrader trader, TransferQryBankEventArgs args);
+}

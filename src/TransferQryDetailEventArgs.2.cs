@@ -1,0 +1,4 @@
+namespace GalraZo.CTPInterop
+{
+	public delegate void TransferQryDetailEventHandler(CTPTrader trader, TransferQryDetailEventArgs args);
+}

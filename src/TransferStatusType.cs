@@ -1,0 +1,8 @@
+namespace GalraZo.CTPInterop
+{
+	public enum TransferStatusType : byte
+	{
+		TNormal = (byte)'0',
+		Repealed
+	}
+}

@@ -1,0 +1,8 @@
+namespace GalraZo.CTPInterop
+{
+	public enum TransferType : byte
+	{
+		BankToFuture = (byte)'0',
+		FutureToBank
+	}
+}

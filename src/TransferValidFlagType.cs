@@ -1,0 +1,9 @@
+namespace GalraZo.CTPInterop
+{
+	public enum TransferValidFlagType : byte
+	{
+		Invalid = (byte)'0',
+		Valid,
+		Reverse
+	}
+}

@@ -1,0 +1,8 @@
+namespace GalraZo.CTPInterop
+{
+	public enum UOAAssetmgrTypeType : byte
+	{
+		Futures = (byte)'1',
+		SpecialOrgan
+	}
+}

@@ -1,0 +1,12 @@
+namespace GalraZo.CTPInterop
+{
+	public enum UpdateFlagType : byte
+	{
+		NoUpdate = (byte)'0',
+		Success,
+		Fail,
+		TCSuccess,
+		TCFail,
+		Cancel
+	}
+}

@@ -1,0 +1,4 @@
+namespace GalraZo.CTPInterop
+{
+	public delegate void UserLoginEventHandler(object sender, UserLoginEventArgs args);
+}

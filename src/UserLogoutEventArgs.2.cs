@@ -1,0 +1,4 @@
+namespace GalraZo.CTPInterop
+{
+	public delegate void UserLogoutEventHandler(CTPTrader trader, UserLogoutEventArgs args);
+}

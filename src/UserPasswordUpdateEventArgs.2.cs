@@ -1,0 +1,4 @@
+namespace GalraZo.CTPInterop
+{
+	public delegate void UserPasswordUpdateEventHandler(CTPTrader trader, UserPasswordUpdateEventArgs args);
+}

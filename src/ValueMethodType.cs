@@ -1,0 +1,8 @@
+namespace GalraZo.CTPInterop
+{
+	public enum ValueMethodType : byte
+	{
+		Absolute = (byte)'0',
+		Ratio
+	}
+}

@@ -1,0 +1,8 @@
+namespace GalraZo.CTPInterop
+{
+	public enum VirDealStatusType : byte
+	{
+		Dealing = (byte)'1',
+		DeaclSucceed
+	}
+}

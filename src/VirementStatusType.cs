@@ -1,0 +1,8 @@
+namespace GalraZo.CTPInterop
+{
+	public enum VirementStatusType : byte
+	{
+		Natural = (byte)'0',
+		Canceled = (byte)'9'
+	}
+}
