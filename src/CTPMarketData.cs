@@ -110,7 +110,10 @@ namespace GalraZo.CTPInterop
 
             internal void OnError(IntPtr pRspInfo, int nRequestID, bool bIsLast)
             {
-                IsResponseError(pRspInfo);
+                if (IsResponseError(pRspInfo) && MarketData.ErrorResponse != null)
+                {
+                    MarketData.ErrorResponse(this.MarketData, new ErrorEventArgs(pRspInfo, new CTPResponseInfo(pRspInfo), nRequestID, bIsLast));
+                }
             }
 
 

@@ -11,4 +11,6 @@ namespace GalraZo.CTPInterop
             this.DepthMarketData = depthMarketData;
         }
     }
+
+    public delegate void DepthMarketDataEventHandler(object sender, DepthMarketDataEventArgs args);
 }

@@ -10,4 +10,6 @@ namespace GalraZo.CTPInterop
             this.Order = order;
         }
     }
+
+    public delegate void ErrorReturnOrderInsertEventHandler(CTPTrader trader, ErrorReturnOrderInsertEventArgs args);
 }

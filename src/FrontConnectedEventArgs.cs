@@ -5,4 +5,5 @@ namespace GalraZo.CTPInterop
         public FrontConnectedEventArgs() { }
     }
 
+    public delegate void FrontConnectedEventHandler(object sender, FrontConnectedEventArgs args);
 }

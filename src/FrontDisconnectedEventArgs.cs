@@ -15,4 +15,6 @@ namespace GalraZo.CTPInterop
             this.Reason = nReason;
         }
     }
+
+    public delegate void FrontDisconnectedEventHandler(object sender, FrontDisconnectedEventArgs args);
 }

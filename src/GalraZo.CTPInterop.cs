@@ -999,6 +999,8 @@ namespace GalraZo.CTPInterop
                 if (!IsResponseError(pRspInfo))
                 {
                     CThostFtdcInvestorField Investor = PInvokeUtility<CThostFtdcInvestorField>.GetObjectFromIntPtr(pInvestor);
+                    if (trader.QueryInvestorResponse != null)
+                        trader.QueryInvestorResponse(trader, new QueryInvestorEventArgs(Investor, new CTPResponseInfo(pRspInfo), nRequestID, bIsLast));
                 }
             }
 
@@ -1144,6 +1146,9 @@ namespace GalraZo.CTPInterop
                 if (!IsResponseError(pRspInfo))
                 {
                     CThostFtdcInvestorPositionCombineDetailField InvestorPositionCombineDetail = PInvokeUtility<CThostFtdcInvestorPositionCombineDetailField>.GetObjectFromIntPtr(pInvestorPositionCombineDetail);
+                    if (trader.QueryInvestorPositionCombineDetailResponse != null)
+                        trader.QueryInvestorPositionCombineDetailResponse(trader, new QueryInvestorPositionCombineDetailEventArgs(InvestorPositionCombineDetail,
+                            new CTPResponseInfo(pRspInfo), nRequestID, bIsLast));
                 }
             }
 
@@ -1152,7 +1157,8 @@ namespace GalraZo.CTPInterop
             /// </summary>
             internal void OnError(IntPtr pRspInfo, int nRequestID, bool bIsLast)
             {
-                IsResponseError(pRspInfo);
+                if (IsResponseError(pRspInfo) && trader.ErrorResponse != null)
+                    trader.ErrorResponse(trader, new ErrorEventArgs(pRspInfo, new CTPResponseInfo(pRspInfo), nRequestID, bIsLast));
             }
 
             /// <summary>

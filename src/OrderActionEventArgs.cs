@@ -10,4 +10,6 @@ namespace GalraZo.CTPInterop
             this.OrderAction = orderAction;
         }
     }
+
+    public delegate void OrderActionEventHandler(CTPTrader trader, OrderActionEventArgs args);
 }

@@ -10,4 +10,8 @@ namespace GalraZo.CTPInterop
             this.Order = order;
         }
     }
+
+    public delegate void InsertOrderEventHandler(CTPTrader trader, OrderInsertEventArgs args);
+
+    public delegate void OrderInsertEventHandler(CTPTrader trader, OrderInsertEventArgs args);
 }

@@ -8,4 +8,6 @@ namespace GalraZo.CTPInterop
             base(rspInfo, requestID, islast)
         { }
     }
+
+    public delegate void QueryContractBankEventHandler(CTPTrader trader, QueryContractBankEventArgs args);
 }

@@ -9,4 +9,6 @@ namespace GalraZo.CTPInterop
             this.DepthMarketData = depthMarketData;
         }
     }
+
+    public delegate void QueryDepthMarketDataEventHandler(CTPTrader trader, QueryDepthMarketDataEventArgs args);
 }

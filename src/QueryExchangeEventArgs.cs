@@ -10,4 +10,6 @@ namespace GalraZo.CTPInterop
             this.Exchange = exchange;
         }
     }
+
+    public delegate void QueryExchangeEventHandler(CTPTrader trader, QueryExchangeEventArgs args);
 }

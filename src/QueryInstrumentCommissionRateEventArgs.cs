@@ -10,4 +10,6 @@ namespace GalraZo.CTPInterop
             this.InstrumentCommissionRate = instrumentCommissionRate;
         }
     }
+
+    public delegate void QueryInstrumentCommissionRateEventHandler(CTPTrader trader, QueryInstrumentCommissionRateEventArgs args);
 }

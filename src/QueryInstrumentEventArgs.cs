@@ -10,4 +10,6 @@ namespace GalraZo.CTPInterop
             this.Instrument = instrument;
         }
     }
+
+    public delegate void QueryInstrumentEventHandler(CTPTrader trader, QueryInstrumentEventArgs args);
 }

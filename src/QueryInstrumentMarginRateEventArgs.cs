@@ -10,4 +10,6 @@ namespace GalraZo.CTPInterop
             this.MarginRatio = data;
         }
     }
+
+    public delegate void QueryInstrumentMarginRateEventHandler(CTPTrader trader, QueryInstrumentMarginRateEventArgs args);
 }

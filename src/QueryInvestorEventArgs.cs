@@ -4,8 +4,14 @@ namespace GalraZo.CTPInterop
 {
     public class QueryInvestorEventArgs : CTPEventArgs
     {
-        internal QueryInvestorEventArgs(IntPtr data, CTPResponseInfo rspInfo, int requestID, bool islast) :
+        public CThostFtdcInvestorField Investor;
+
+        internal QueryInvestorEventArgs(CThostFtdcInvestorField investor, CTPResponseInfo rspInfo, int requestID, bool islast) :
             base(rspInfo, requestID, islast)
-        { }
+        {
+            this.Investor = investor;
+        }
     }
+
+    public delegate void QueryInvestorEventHandler(CTPTrader trader, QueryInvestorEventArgs args);
 }

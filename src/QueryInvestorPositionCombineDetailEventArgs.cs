@@ -4,8 +4,14 @@ namespace GalraZo.CTPInterop
 {
     public class QueryInvestorPositionCombineDetailEventArgs : CTPEventArgs
     {
-        internal QueryInvestorPositionCombineDetailEventArgs(IntPtr data, CTPResponseInfo rspInfo, int requestID, bool islast) :
+        public CThostFtdcInvestorPositionCombineDetailField PositionCombineDetail;
+
+        internal QueryInvestorPositionCombineDetailEventArgs(CThostFtdcInvestorPositionCombineDetailField positionCombineDetail, CTPResponseInfo rspInfo, int requestID, bool islast) :
             base(rspInfo, requestID, islast)
-        { }
+        {
+            this.PositionCombineDetail = positionCombineDetail;
+        }
     }
+
+    public delegate void QueryInvestorPositionCombineDetailEventHandler(CTPTrader trader, QueryInvestorPositionCombineDetailEventArgs args);
 }

@@ -10,4 +10,6 @@ namespace GalraZo.CTPInterop
             this.PositionDetail = positionDetail;
         }
     }
+
+    public delegate void QueryInvestorPositionDetailEventHandler(CTPTrader trader, QueryInvestorPositionDetailEventArgs args);
 }

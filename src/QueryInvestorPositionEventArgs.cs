@@ -11,4 +11,6 @@ namespace GalraZo.CTPInterop
         }
 
     }
+
+    public delegate void QueryInvestorPositionEventHandler(CTPTrader trader, QueryInvestorPositionEventArgs args);
 }

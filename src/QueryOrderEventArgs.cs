@@ -9,4 +9,6 @@ namespace GalraZo.CTPInterop
             this.Order = order;
         }
     }
+
+    public delegate void QueryOrderEventHandler(CTPTrader trader, QueryOrderEventArgs args);
 }

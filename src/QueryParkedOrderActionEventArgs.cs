@@ -8,4 +8,6 @@ namespace GalraZo.CTPInterop
             base(rspInfo, requestID, islast)
         { }
     }
+
+    public delegate void QueryParkedOrderActionEventHandler(CTPTrader trader, QueryParkedOrderActionEventArgs args);
 }

@@ -8,4 +8,6 @@ namespace GalraZo.CTPInterop
             base(rspInfo, requestID, islast)
         { }
     }
+
+    public delegate void QuerySettlementInfoConfirmEventHandler(CTPTrader trader, QuerySettlementInfoConfirmEventArgs args);
 }

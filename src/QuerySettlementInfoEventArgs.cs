@@ -10,4 +10,6 @@ namespace GalraZo.CTPInterop
             this.o = data;
         }
     }
+
+    public delegate void QuerySettlementInfoEventHandler(CTPTrader trader, QuerySettlementInfoEventArgs args);
 }

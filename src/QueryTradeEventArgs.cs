@@ -10,4 +10,6 @@ namespace GalraZo.CTPInterop
             this.Trade = trade;
         }
     }
+
+    public delegate void QueryTradeEventHandler(CTPTrader trader, QueryTradeEventArgs args);
 }

@@ -10,4 +10,6 @@ namespace GalraZo.CTPInterop
             this.Account = account;
         }
     }
+
+    public delegate void QueryTradingAccountEventHandler(CTPTrader trader, QueryTradingAccountEventArgs args);
 }

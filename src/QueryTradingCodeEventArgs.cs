@@ -10,4 +10,6 @@ namespace GalraZo.CTPInterop
             this.TradingCode = tradingCode;
         }
     }
+
+    public delegate void QueryTradingCodeEventHandler(CTPTrader trader, QueryTradingCodeEventArgs args);
 }

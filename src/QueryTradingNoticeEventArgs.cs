@@ -10,4 +10,6 @@ namespace GalraZo.CTPInterop
             this.TradingNotice = tradingNotice;
         }
     }
+
+    public delegate void QueryTradingNoticeEventHandler(CTPTrader trader, QueryTradingNoticeEventArgs args);
 }

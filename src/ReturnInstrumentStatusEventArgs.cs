@@ -9,4 +9,6 @@ namespace GalraZo.CTPInterop
             this.InstrumentStatus = instrumentStatus;
         }
     }
+
+    public delegate void ReturnInstrumentStatusEventHandler(CTPTrader trader, ReturnInstrumentStatusEventArgs args);
 }

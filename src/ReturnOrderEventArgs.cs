@@ -17,4 +17,6 @@ namespace GalraZo.CTPInterop
 
         internal ReturnOrderEventArgs() { }
     }
+
+    public delegate void ReturnOrderEventHandler(CTPTrader trader, ReturnOrderEventArgs args);
 }

@@ -9,4 +9,6 @@ namespace GalraZo.CTPInterop
             this.Trade = trade;
         }
     }
+
+    public delegate void ReturnTradeEventHandler(CTPTrader trader, ReturnTradeEventArgs args);
 }

@@ -9,4 +9,6 @@ namespace GalraZo.CTPInterop
             this.TradingNoticeInfo = tradingNoticeInfo;
         }
     }
+
+    public delegate void ReturnTradingNoticeEventHandler(CTPTrader trader, ReturnTradingNoticeEventArgs args);
 }

@@ -11,4 +11,6 @@ namespace GalraZo.CTPInterop
             this.SubMarketData = subMarketData;
         }
     }
+
+    public delegate void SubMarketDataEventHandler(object sender, SubMarketDataEventArgs args);
 }

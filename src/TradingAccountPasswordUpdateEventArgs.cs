@@ -10,4 +10,6 @@ namespace GalraZo.CTPInterop
             this.field = data;
         }
     }
+
+    public delegate void TradingAccountPasswordUpdateEventHandler(CTPTrader trader, TradingAccountPasswordUpdateEventArgs args);
 }

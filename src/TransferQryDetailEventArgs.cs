@@ -8,4 +8,6 @@ namespace GalraZo.CTPInterop
             base(rspInfo, requestID, islast)
         { }
     }
+
+    public delegate void TransferQryDetailEventHandler(CTPTrader trader, TransferQryDetailEventArgs args);
 }

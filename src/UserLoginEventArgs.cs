@@ -12,4 +12,6 @@ namespace GalraZo.CTPInterop
             this.UserLoginField = userLoginField;
         }
     }
+
+    public delegate void UserLoginEventHandler(object sender, UserLoginEventArgs args);
 }

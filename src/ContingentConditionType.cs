@@ -1,0 +1,7 @@
+namespace GalraZo.CTPInterop
+{
+	public enum ContingentConditionType : byte
+	{
+		Immediately = (byte)'1'
+	}
+}

@@ -1,0 +1,7 @@
+namespace GalraZo.CTPInterop
+{
+	public enum ForceCloseReasonType : byte
+	{
+		NotForceClose = (byte)'0'
+	}
+}

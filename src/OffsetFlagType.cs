@@ -1,0 +1,11 @@
+namespace GalraZo.CTPInterop
+{
+	public enum OffsetFlagType : byte
+	{
+		Open = (byte)'0',
+		Close,
+		ForceClose,
+		CloseToday,
+		CloseYesterday
+	}
+}

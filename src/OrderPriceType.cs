@@ -1,0 +1,7 @@
+namespace GalraZo.CTPInterop
+{
+	public enum OrderPriceType : byte
+	{
+		LimitPrice = (byte)'2'
+	}
+}

@@ -1,4 +1,0 @@
-namespace GalraZo.CTPInterop
-{
-	public delegate void TradingAccountPasswordUpdateEventHandler(CTPTrader trader, TradingAccountPasswordUpdateEventArgs args);
-}

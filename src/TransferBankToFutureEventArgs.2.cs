@@ -1,4 +1,0 @@
-namespace GalraZo.CTPInterop
-{
-	public delegate void TransferBankToFutureEventHandler(CTPTrader trader, TransferBankToFutureEventArgs args);
-}

@@ -1,4 +1,0 @@
-namespace GalraZo.CTPInterop
-{
-	public delegate void TransferFutureToBankEventHandler(CTPTrader trader, TransferFutureToBankEventArgs args);
-}

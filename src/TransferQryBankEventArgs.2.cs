@@ -1,4 +1,0 @@
-namespace GalraZo.CTPInterop
-{
-	public delegate void TransferQryBankEventHandler(CTPTrader trader, TransferQryBankEventArgs args);
-}

@@ -1,4 +1,0 @@
-namespace GalraZo.CTPInterop
-{
-	public delegate void TransferQryDetailEventHandler(CTPTrader trader, TransferQryDetailEventArgs args);
-}

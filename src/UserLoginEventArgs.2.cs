@@ -1,4 +1,0 @@
-namespace GalraZo.CTPInterop
-{
-	public delegate void UserLoginEventHandler(object sender, UserLoginEventArgs args);
-}

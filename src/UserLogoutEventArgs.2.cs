@@ -1,4 +1,0 @@
-namespace GalraZo.CTPInterop
-{
-	public delegate void UserLogoutEventHandler(CTPTrader trader, UserLogoutEventArgs args);
-}

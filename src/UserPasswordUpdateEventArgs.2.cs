@@ -1,4 +1,0 @@
-namespace GalraZo.CTPInterop
-{
-	public delegate void UserPasswordUpdateEventHandler(CTPTrader trader, UserPasswordUpdateEventArgs args);
-}
