@@ -79,11 +79,6 @@ struct MdSpi {
 };
 static_assert(sizeof(MdSpi) == 12 * sizeof(void*), "CTPMarketDataSpiCallbackStruct has 12 slots");
 
-template <class Row> struct Spi {
-    Row row;
-    void (*output)(const char*);
-};
-
 typedef std::vector<std::function<void()>> Calls;
 
 // Runs one handle's callbacks in order on its own thread.
@@ -260,11 +255,11 @@ const CThostFtdcRspInfoField kOk{};
 
 const TraderSpi& TraderRow(Api* api) {
     static const TraderSpi none{};
-    return api->spi ? static_cast<Spi<TraderSpi>*>(api->spi)->row : none;
+    return api->spi ? *static_cast<TraderSpi*>(api->spi) : none;
 }
 const MdSpi& MdRow(Api* api) {
     static const MdSpi none{};
-    return api->spi ? static_cast<Spi<MdSpi>*>(api->spi)->row : none;
+    return api->spi ? *static_cast<MdSpi*>(api->spi) : none;
 }
 
 template <class T> void Respond(Calls& calls, RspFn fn, const T* data, CThostFtdcRspInfoField rsp, int id, bool last) {
@@ -539,8 +534,8 @@ void Release(Api* api) {
 
 // ---------------------------------------------------------------- trader
 EXPORT void* CreateTraderApi(const char*) { return Create(true); }
-EXPORT void* CreateTraderSpiClass(TraderSpi row) { return new Spi<TraderSpi>{row, nullptr}; }
-EXPORT void SetOutputCallback(Spi<TraderSpi>* spi, void (*output)(const char*)) { spi->output = output; }
+EXPORT void* CreateTraderSpiClass(TraderSpi row) { return new TraderSpi(row); }
+EXPORT void SetOutputCallback(void*, void (*)(const char*)) {}  // the front has nothing to report
 EXPORT void TraderRegisterSpi(Api* api, void* spi) { api->spi = spi; }
 EXPORT void TraderSubscribePublicTopic(Api*, int) {}
 EXPORT void TraderSubscribePrivateTopic(Api*, int) {}
@@ -915,7 +910,7 @@ EXPORT int TraderReqQryInvestorPositionCombineDetail(Api* api, CThostFtdcQryInve
 
 // ---------------------------------------------------------------- market data
 EXPORT void* CreateMarketDataApi(const char*) { return Create(false); }
-EXPORT void* CreateMarketDataSpiClass(MdSpi row) { return new Spi<MdSpi>{row, nullptr}; }
+EXPORT void* CreateMarketDataSpiClass(MdSpi row) { return new MdSpi(row); }
 EXPORT void MarketDataRegisterSpi(Api* api, void* spi) { api->spi = spi; }
 EXPORT void MarketDataRegisterFront(Api* api, const char* address) { api->fronts.push_back(address); }
 EXPORT void MarketDataInit(Api* api) { Init(api, MdRow(api).FrontConnected); }
