@@ -328,6 +328,11 @@ double Margin(const Instrument& i, char direction, double price, int volume) {
     return Margin(leg1, direction, Last(leg1), volume) + Margin(leg2, Opposite(direction), Last(leg2), volume);
 }
 
+// What a detail's open lots gain at the instrument's last price.
+double PositionProfit(const DetailRec& d, const Instrument& i) {
+    return (Last(i) - d.f.OpenPrice) * d.f.Volume * i.multiple * Sign(d.f.Direction);
+}
+
 int Held(const std::string& user, const std::string& instrument, char direction) {
     int held = 0;
     for (auto& d : g.details)
@@ -353,7 +358,7 @@ CThostFtdcTradingAccountField TradingAccount(const std::string& user) {
         if (d.user != user) continue;
         const Instrument& i = *FindInstrument(d.f.InstrumentID);
         a.CloseProfit += d.closeProfit;
-        a.PositionProfit += (Last(i) - d.f.OpenPrice) * d.f.Volume * i.multiple * Sign(d.f.Direction);
+        a.PositionProfit += PositionProfit(d, i);
         a.CurrMargin += d.f.Margin;
     }
     for (auto& o : g.orders)
@@ -771,6 +776,7 @@ EXPORT int TraderReqOrderInsert(Api* api, CThostFtdcInputOrderField in, int id) 
         maxRef = std::max(maxRef, atoll(in.OrderRef));
         Instrument* i = FindInstrument(in.InstrumentID);
         bool open = in.CombOffsetFlag[0] == '0';
+        double margin = i && open ? Margin(*i, in.Direction, in.LimitPrice, in.VolumeTotalOriginal) : 0;
         CThostFtdcRspInfoField rsp = kOk;
         if (!i || !Matches(in.ExchangeID, i->exchange))
             rsp = Fail(16, "CTP:找不到合约");
@@ -778,7 +784,7 @@ EXPORT int TraderReqOrderInsert(Api* api, CThostFtdcInputOrderField in, int id) 
             rsp = Fail(15, "CTP:报单字段有误");
         else if (!open && !CanClose(api->user, *i, in.Direction, in.VolumeTotalOriginal))
             rsp = Fail(30, "CTP:平仓量超过持仓量");
-        else if (open && Margin(*i, in.Direction, in.LimitPrice, in.VolumeTotalOriginal) > TradingAccount(api->user).Available)
+        else if (open && margin > TradingAccount(api->user).Available)
             rsp = Fail(31, "CTP:资金不足");
         if (rsp.ErrorID) {
             Respond(calls, spi.OrderInsert, &in, rsp, id, true);
@@ -791,7 +797,7 @@ EXPORT int TraderReqOrderInsert(Api* api, CThostFtdcInputOrderField in, int id) 
         OrderRec& o = g.orders.back();
         o.user = api->user;
         o.hedge = in.CombHedgeFlag[0] ? in.CombHedgeFlag[0] : '1';
-        o.frozen = open ? Margin(*i, in.Direction, in.LimitPrice, in.VolumeTotalOriginal) : 0;
+        o.frozen = margin;
         Set(o.f.BrokerID, in.BrokerID);
         Set(o.f.InvestorID, in.InvestorID);
         Set(o.f.InstrumentID, i->id);
@@ -878,7 +884,7 @@ EXPORT int TraderReqQryInvestorPosition(Api* api, CThostFtdcQryInvestorPositionF
             p.CloseVolume += d.f.CloseVolume;
             p.UseMargin += d.f.Margin;
             p.CloseProfit += d.closeProfit;
-            p.PositionProfit += (Last(i) - d.f.OpenPrice) * d.f.Volume * i.multiple * Sign(d.f.Direction);
+            p.PositionProfit += PositionProfit(d, i);
             p.OpenCost += d.f.OpenPrice * d.f.Volume * i.multiple;
         }
         for (auto& t : g.trades)
