@@ -49,11 +49,11 @@ namespace GalraZo.CTPInterop
         internal static extern int TraderJoin(IntPtr hTrader);
 
         /// <summary>
-        /// The marshaller turns the returned native char pointer into a managed String using the
-        /// ANSI default, because no CharSet or return marshalling attribute is given.
+        /// Returns the native library's own char pointer, which stays owned by it; read it with
+        /// Marshal.PtrToStringAnsi and never free it.
         /// </summary>
         [DllImport("CTPWrapper.dll", EntryPoint = "TraderGetTradingDay", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-        internal static extern String TraderGetTradingDay(IntPtr hTrader);
+        internal static extern IntPtr TraderGetTradingDay(IntPtr hTrader);
 
         /// <summary>
         /// address is copied into a temporary ANSI buffer that exists only for the duration of the
@@ -358,11 +358,11 @@ namespace GalraZo.CTPInterop
                                    CThostFtdcQryTradingNoticeField pQryTradingNotice, int nRequestID);
 
         /// <summary>
-        /// Although it reports a version, it still takes a trader handle. The returned text is
-        /// converted from ANSI into a managed String.
+        /// Although it reports a version, it still takes a trader handle. The returned text is the
+        /// native library's own ANSI string: read it with Marshal.PtrToStringAnsi and never free it.
         /// </summary>
         [DllImport("CTPWrapper.dll", EntryPoint = "GetTraderApiVersion", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-        internal static extern String GetTraderApiVersion(IntPtr hTrader);
+        internal static extern IntPtr GetTraderApiVersion(IntPtr hTrader);
 
         /// <summary>
         /// Returns void, so no failure can be detected from this call. It shares its field type
@@ -663,11 +663,11 @@ namespace GalraZo.CTPInterop
         internal static extern int MarketDataJoin(IntPtr hMarketData);
 
         /// <summary>
-        /// Returns the trading day as a managed String converted from ANSI, the same as the
+        /// Returns the trading day as the native library's own char pointer, the same as the
         /// trader-side call.
         /// </summary>
         [DllImport("CTPWrapper.dll", EntryPoint = "MarketDataGetTradingDay", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-        internal static extern String MarketDataGetTradingDay(IntPtr hMarketData);
+        internal static extern IntPtr MarketDataGetTradingDay(IntPtr hMarketData);
 
         /// <summary>
         /// The address exists in native memory only for the duration of the call, just as in
@@ -713,11 +713,11 @@ namespace GalraZo.CTPInterop
         internal static extern int MarketDataReqUserLogout(IntPtr hMarketData, CThostFtdcUserLogoutField pUserLogout, int nRequestID);
 
         /// <summary>
-        /// Takes a market-data handle and returns the version text converted from ANSI into a
-        /// managed String.
+        /// Takes a market-data handle and returns the version text as the native library's own
+        /// ANSI string, the same as the trader-side call.
         /// </summary>
         [DllImport("CTPWrapper.dll", EntryPoint = "GetMarketDataApiVersion", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-        internal static extern String GetMarketDataApiVersion(IntPtr hMarketData);
+        internal static extern IntPtr GetMarketDataApiVersion(IntPtr hMarketData);
 
         /// <summary>
         /// Returns void, so no outcome is reported. It shares its record type with
