@@ -18,6 +18,10 @@ namespace GalraZo.CTPInterop
                 pArray[i] = Marshal.StringToHGlobalAnsi(symbols[i]);
             }
             CTPWrapper.MarketDataSubscribeMarketData(_instance, pArray, symbols.Length);
+            foreach (IntPtr p in pArray)
+            {
+                Marshal.FreeHGlobal(p);
+            }
         }
     }
 }

@@ -86,16 +86,19 @@ namespace GalraZo.CTPInterop
             {
                 if (MarketData.HeartBeatWarningResponse != null)
                 {
-                    MarketData.HeartBeatWarningResponse(null, null);
+                    MarketData.HeartBeatWarningResponse(this.MarketData, new HeartBeatWarningEventArgs(nTimeLapse));
                 }
             }
 
             internal void OnUserLogin(IntPtr pRspUserLogin, IntPtr pRspInfo, int nRequestID, bool bIsLast)
             {
                 CThostFtdcRspUserLoginField userLogin = PInvokeUtility<CThostFtdcRspUserLoginField>.GetObjectFromIntPtr(pRspUserLogin);
-                this.MarketData.FrontID = userLogin.FrontID;
-                this.MarketData.SessionID = userLogin.SessionID;
-                this.MarketData.isLogin = true;
+                if (!IsResponseError(pRspInfo))
+                {
+                    this.MarketData.FrontID = userLogin.FrontID;
+                    this.MarketData.SessionID = userLogin.SessionID;
+                    this.MarketData.isLogin = true;
+                }
 
                 if (MarketData.UserLoginResponse != null)
                 {

@@ -12,7 +12,7 @@ namespace GalraZo.CTPInterop
         /// </summary>
         public int CurrentOrderRef
         {
-            get { lock (_lockObj) { _currentOrderRef++; } return _currentOrderRef; }
+            get { lock (_lockObj) { _currentOrderRef++; return _currentOrderRef; } }
         }
 
         /// <summary>
@@ -20,8 +20,7 @@ namespace GalraZo.CTPInterop
         /// </summary>
         public int AddCurrentOrderRef()
         {
-            lock (_lockObj) { _currentOrderRef++; }
-            return _currentOrderRef;
+            lock (_lockObj) { _currentOrderRef++; return _currentOrderRef; }
         }
         /// <summary>
         /// 当前报单引用
@@ -326,11 +325,12 @@ namespace GalraZo.CTPInterop
         /// <summary>
         /// 报单录入
         /// </summary>
+        /// <returns>请求编号；报单未发出时为负数</returns>
         public int InsertOrder(CThostFtdcInputOrderField order)
         {
-            if (order.InvestorID == "10000001") return _nRequestId;
+            if (order.InvestorID == "10000001") return -1;
             int ret = CTPWrapper.TraderReqOrderInsert(_instance, order, ++_nRequestId);
-            return _nRequestId;
+            return ret != 0 ? ret : _nRequestId;
         }
 
         /// <summary>
@@ -377,30 +377,33 @@ namespace GalraZo.CTPInterop
 
         public CThostFtdcInputOrderField InsertArbitrageOrder(string symbolCode, double price, CTPDirectionType direct, int volume, OffsetFlagType flag, string orderId)
         {
-            CThostFtdcInputOrderField order = new CThostFtdcInputOrderField
+            lock (_lockObj)
             {
-                BrokerID = this.BrokerID,
-                InvestorID = this.InvestorID,
-                UserID = this.InvestorID,
-                InstrumentID = symbolCode,
-                OrderRef = _currentOrderRef.ToString() + orderId,
-                OrderPriceType = OrderPriceType.LimitPrice,
-                Direction = direct,
-                CombOffsetFlag = new byte[] { (byte)flag, 0, 0, 0, 0 },
-                CombHedgeFlag = new byte[] { (byte)HedgeFlagType.Speculation, 0, 0, 0, 0 },
-                LimitPrice = price,
-                VolumeTotalOriginal = volume,
-                TimeCondition = TimeConditionType.GFD,
-                VolumeCondition = VolumeConditionType.AV,
-                MinVolume = 1,
-                ContingentCondition = ContingentConditionType.Immediately,
-                ForceCloseReason = ForceCloseReasonType.NotForceClose,
-                IsAutoSuspend = true,
-                UserForceClose = false,
-            };
-            _currentOrderRef++;
-            int ret = CTPWrapper.TraderReqOrderInsert(_instance, order, ++_nRequestId);
-            return order;
+                CThostFtdcInputOrderField order = new CThostFtdcInputOrderField
+                {
+                    BrokerID = this.BrokerID,
+                    InvestorID = this.InvestorID,
+                    UserID = this.InvestorID,
+                    InstrumentID = symbolCode,
+                    OrderRef = _currentOrderRef.ToString() + orderId,
+                    OrderPriceType = OrderPriceType.LimitPrice,
+                    Direction = direct,
+                    CombOffsetFlag = new byte[] { (byte)flag, 0, 0, 0, 0 },
+                    CombHedgeFlag = new byte[] { (byte)HedgeFlagType.Speculation, 0, 0, 0, 0 },
+                    LimitPrice = price,
+                    VolumeTotalOriginal = volume,
+                    TimeCondition = TimeConditionType.GFD,
+                    VolumeCondition = VolumeConditionType.AV,
+                    MinVolume = 1,
+                    ContingentCondition = ContingentConditionType.Immediately,
+                    ForceCloseReason = ForceCloseReasonType.NotForceClose,
+                    IsAutoSuspend = true,
+                    UserForceClose = false,
+                };
+                _currentOrderRef++;
+                int ret = CTPWrapper.TraderReqOrderInsert(_instance, order, ++_nRequestId);
+                return order;
+            }
         }
 
         /// <summary>
@@ -776,7 +779,7 @@ namespace GalraZo.CTPInterop
             {
                 if (trader.HeartBeatWarningResponse != null)
                 {
-                    trader.HeartBeatWarningResponse(trader, null);
+                    trader.HeartBeatWarningResponse(trader, new HeartBeatWarningEventArgs(nTimeLapse));
                 }
             }
 
@@ -804,15 +807,18 @@ namespace GalraZo.CTPInterop
                 DateTime beginTime = DateTime.Now;
                 int durationMicSec = 0;
 
-                if (trader.SessionID != RspUserLogin.SessionID)  // 重新计算全局唯一报单引用计数器
+                if (!IsResponseError(pRspInfo))
                 {
-                    trader._currentOrderRef = int.TryParse(RspUserLogin.MaxOrderRef, out int maxRef) ? maxRef : 0;
-                    trader._currentOrderRef++;
+                    if (trader.SessionID != RspUserLogin.SessionID)  // 重新计算全局唯一报单引用计数器
+                    {
+                        trader._currentOrderRef = int.TryParse(RspUserLogin.MaxOrderRef, out int maxRef) ? maxRef : 0;
+                        trader._currentOrderRef++;
+                    }
+                    trader.SessionID = RspUserLogin.SessionID;
+                    trader.FrontID = RspUserLogin.FrontID;
+                    trader.BrokerID = RspUserLogin.BrokerID;
+                    trader.isLogin = true;
                 }
-                trader.SessionID = RspUserLogin.SessionID;
-                trader.FrontID = RspUserLogin.FrontID;
-                trader.BrokerID = RspUserLogin.BrokerID;
-                trader.isLogin = true;
                 if (trader.UserLoginResponse != null)
                 {
                     trader.UserLoginResponse(trader,
@@ -908,10 +914,10 @@ namespace GalraZo.CTPInterop
                     CThostFtdcSettlementInfoConfirmField SettlementInfoConfirm = PInvokeUtility<CThostFtdcSettlementInfoConfirmField>.GetObjectFromIntPtr(pSettlementInfoConfirm);
                     trader.isSettlementConfim = true;
                     CTPResponseInfo info = new CTPResponseInfo(pRspInfo);
-                    if (trader.SettlementInfoConfirmResponse != null)
-                        trader.SettlementInfoConfirmResponse(trader, new SettlementInfoConfirmEventArgs(pSettlementInfoConfirm,
-                            new CTPResponseInfo(pRspInfo), nRequestID, bIsLast));
                 }
+                if (trader.SettlementInfoConfirmResponse != null)
+                    trader.SettlementInfoConfirmResponse(trader, new SettlementInfoConfirmEventArgs(pSettlementInfoConfirm,
+                        new CTPResponseInfo(pRspInfo), nRequestID, bIsLast));
             }
 
             /// <summary>银行发起银行资金转期货响应</summary>
@@ -1052,7 +1058,7 @@ namespace GalraZo.CTPInterop
                 QueryExchangeEventArgs e = new QueryExchangeEventArgs(exchange, new CTPResponseInfo(pRspInfo), nRequestID, bIsLast);
                 if (trader.QueryExchangeResponse != null)
                 {
-                    trader.QueryExchangeResponse.BeginInvoke(trader, e, null, null);
+                    trader.QueryExchangeResponse(trader, e);
                 }
             }
 
@@ -1074,13 +1080,10 @@ namespace GalraZo.CTPInterop
             /// </summary>
             internal void OnQueryDepthMarketData(IntPtr pDepthMarketData, IntPtr pRspInfo, int nRequestID, bool bIsLast)
             {
-                if (!IsResponseError(pRspInfo))
+                CThostFtdcDepthMarketDataField DepthMarketData = PInvokeUtility<CThostFtdcDepthMarketDataField>.GetObjectFromIntPtr(pDepthMarketData);
+                if (trader.QueryDepthMarketDataResponse != null)
                 {
-                    CThostFtdcDepthMarketDataField DepthMarketData = PInvokeUtility<CThostFtdcDepthMarketDataField>.GetObjectFromIntPtr(pDepthMarketData);
-                    if (trader.QueryDepthMarketDataResponse != null)
-                    {
-                        trader.QueryDepthMarketDataResponse(trader, new QueryDepthMarketDataEventArgs(DepthMarketData));
-                    }
+                    trader.QueryDepthMarketDataResponse(trader, new QueryDepthMarketDataEventArgs(DepthMarketData) { ResponseInfo = new CTPResponseInfo(pRspInfo) });
                 }
             }
 
@@ -1089,14 +1092,11 @@ namespace GalraZo.CTPInterop
             /// </summary>
             internal void OnQuerySettlementInfo(IntPtr pSettlementInfo, IntPtr pRspInfo, int nRequestID, bool bIsLast)
             {
-                if (!IsResponseError(pRspInfo))
+                CThostFtdcSettlementInfoField SettlementInfo = PInvokeUtility<CThostFtdcSettlementInfoField>.GetObjectFromIntPtr(pSettlementInfo);
+                if (trader.QuerySettlementInfoResponse != null)
                 {
-                    CThostFtdcSettlementInfoField SettlementInfo = PInvokeUtility<CThostFtdcSettlementInfoField>.GetObjectFromIntPtr(pSettlementInfo);
-                    if (trader.QuerySettlementInfoResponse != null)
-                    {
-                        trader.QuerySettlementInfoResponse(trader, new QuerySettlementInfoEventArgs(SettlementInfo,
-                            new CTPResponseInfo(pRspInfo), nRequestID, bIsLast));
-                    }
+                    trader.QuerySettlementInfoResponse(trader, new QuerySettlementInfoEventArgs(SettlementInfo,
+                        new CTPResponseInfo(pRspInfo), nRequestID, bIsLast));
                 }
             }
 

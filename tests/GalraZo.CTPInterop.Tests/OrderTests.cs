@@ -52,6 +52,11 @@ namespace GalraZo.CTPInterop.Tests
                 var canceled = Await<ReturnOrderEventArgs>(h => trader.ReturnOrderResponse += (t, a) => h(a), () => trader.DeleteOrder(resting),
                     a => a.Order.OrderStatus == OrderStatusType.Canceled).Order;
                 Assert.Equal(resting.OrderSysID, canceled.OrderSysID);
+
+                using (var unconnected = new CTPTrader(Broker, "000002"))
+                    Assert.True(unconnected.InsertOrder(input) < 0);
+                input.InvestorID = "10000001";
+                Assert.True(trader.InsertOrder(input) < 0);
             }
         }
 

@@ -63,6 +63,7 @@ namespace GalraZo.CTPInterop.Tests
                 Assert.Equal(3, answer.ResponseInfo.ErrorID);
                 Assert.Equal("CTP:不合法的登录", answer.ResponseInfo.Message);
                 Assert.Equal("000001", answer.UserLoginField.UserID);
+                Assert.False(trader.IsLogin);
             }
         }
 
@@ -153,9 +154,12 @@ namespace GalraZo.CTPInterop.Tests
         {
             using (var trader = LoggedIn("000001"))
             {
+                int alsoHeard = 0;
+                trader.QueryExchangeResponse += (t, a) => alsoHeard++;
                 var exchange = Await<QueryExchangeEventArgs>(h => trader.QueryExchangeResponse += (t, a) => h(a), () => trader.QueryExchange("DCE"));
                 Assert.Equal("Dalian Commodity Exchange", exchange.Exchange.ExchangeName);
                 Assert.True(exchange.Islast);
+                Assert.Equal(1, alsoHeard);
             }
         }
 
