@@ -190,7 +190,7 @@ namespace GalraZo.CTPInterop
         // Record status
         private bool isConnect = false;
         private bool isLogin = false;
-        private bool isSettlementConfim = false;
+        private bool isSettlementConfirm = false;
 
         /// <summary>
         /// 当前报单引用
@@ -216,11 +216,11 @@ namespace GalraZo.CTPInterop
         /// <summary>
         /// 构造交易类
         /// </summary>
-        /// <param name="broketID">经纪公司ID</param>
+        /// <param name="brokerID">经纪公司ID</param>
         /// <param name="accountID">投资者账号</param>
-        public CTPTrader(string broketID, string accountID)
+        public CTPTrader(string brokerID, string accountID)
         {
-            string flowPath = System.IO.Directory.GetCurrentDirectory() + "\\\\" + broketID + "\\\\" + accountID + "\\\\";
+            string flowPath = System.IO.Directory.GetCurrentDirectory() + "\\\\" + brokerID + "\\\\" + accountID + "\\\\";
             if (!System.IO.Directory.Exists(flowPath))
             {
                 System.IO.Directory.CreateDirectory(flowPath);
@@ -542,12 +542,12 @@ namespace GalraZo.CTPInterop
         /// <param name="brokerID"></param>
         /// <param name="instrumentID"></param>
         /// <param name="investorID"></param>
-        /// <param name="hft">投机or套保</param>
-        public void QueryInstrumentMarginRate(string brokerID, string instrumentID, string investorID, HedgeFlagType hft)
+        /// <param name="hedgeFlag">投机or套保</param>
+        public void QueryInstrumentMarginRate(string brokerID, string instrumentID, string investorID, HedgeFlagType hedgeFlag)
         {
             CThostFtdcQryInstrumentMarginRateField field = new CThostFtdcQryInstrumentMarginRateField();
             field.BrokerID = brokerID;
-            field.HedgeFlag = hft;
+            field.HedgeFlag = hedgeFlag;
             field.InstrumentID = instrumentID;
             field.InvestorID = investorID;
             int ret = CTPWrapper.TraderReqQryInstrumentMarginRate(_instance, field, ++_nRequestId);
@@ -912,7 +912,7 @@ namespace GalraZo.CTPInterop
                 if (!IsResponseError(pRspInfo))
                 {
                     CThostFtdcSettlementInfoConfirmField SettlementInfoConfirm = PInvokeUtility<CThostFtdcSettlementInfoConfirmField>.GetObjectFromIntPtr(pSettlementInfoConfirm);
-                    trader.isSettlementConfim = true;
+                    trader.isSettlementConfirm = true;
                     CTPResponseInfo info = new CTPResponseInfo(pRspInfo);
                 }
                 if (trader.SettlementInfoConfirmResponse != null)
@@ -1041,8 +1041,8 @@ namespace GalraZo.CTPInterop
             /// </summary>
             internal void OnQueryInstrumentCommissionRate(IntPtr pInstrumentCommissionRate, IntPtr pRspInfo, int nRequestID, bool bIsLast)
             {
-                CThostFtdcInstrumentCommissionRateField prop = PInvokeUtility<CThostFtdcInstrumentCommissionRateField>.GetObjectFromIntPtr(pInstrumentCommissionRate);
-                QueryInstrumentCommissionRateEventArgs e = new QueryInstrumentCommissionRateEventArgs(prop, new CTPResponseInfo(pRspInfo), nRequestID, bIsLast);
+                CThostFtdcInstrumentCommissionRateField commissionRate = PInvokeUtility<CThostFtdcInstrumentCommissionRateField>.GetObjectFromIntPtr(pInstrumentCommissionRate);
+                QueryInstrumentCommissionRateEventArgs e = new QueryInstrumentCommissionRateEventArgs(commissionRate, new CTPResponseInfo(pRspInfo), nRequestID, bIsLast);
                 if (trader.QueryInstrumentCommissionRateResponse != null)
                 {
                     trader.QueryInstrumentCommissionRateResponse(trader, e);

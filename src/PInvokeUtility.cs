@@ -7,17 +7,17 @@ namespace GalraZo.CTPInterop
 {
     class PInvokeUtility<T> where T:new()
     {
-        internal static T GetObjectFromIntPtr(IntPtr handler)
+        internal static T GetObjectFromIntPtr(IntPtr pointer)
         {
-            if (handler == IntPtr.Zero)
+            if (pointer == IntPtr.Zero)
                 return new T();
             else
-                return (T)Marshal.PtrToStructure(handler, typeof(T));
+                return (T)Marshal.PtrToStructure(pointer, typeof(T));
         }
 
-        internal static void SetObjectFromIntPtr(IntPtr handler, object o)
+        internal static void SetObjectFromIntPtr(IntPtr pointer, object o)
         {
-            Marshal.PtrToStructure(handler, o);
+            Marshal.PtrToStructure(pointer, o);
         }
     }
 
@@ -25,13 +25,13 @@ namespace GalraZo.CTPInterop
     {
         static Encoding encodingGB2312 = Encoding.GetEncoding(936);
 
-        internal static string GetGB2312String(byte[] str)
+        internal static string GetGB2312String(byte[] bytes)
         {
-            if (str == null)
+            if (bytes == null)
                 return "";
             else
             {
-                byte[] byteUnicode = Encoding.Convert(encodingGB2312, Encoding.Unicode, str);
+                byte[] byteUnicode = Encoding.Convert(encodingGB2312, Encoding.Unicode, bytes);
                 return Encoding.Unicode.GetString(byteUnicode).TrimEnd('\0');
             }
 
