@@ -2,12 +2,12 @@ namespace GalraZo.CTPInterop
 {
     public class QuerySettlementInfoEventArgs : CTPEventArgs
     {
-        public CThostFtdcSettlementInfoField o;
+        public CThostFtdcSettlementInfoField SettlementInfo;
 
         internal QuerySettlementInfoEventArgs(CThostFtdcSettlementInfoField data, CTPResponseInfo rspInfo, int requestID, bool islast) :
             base(rspInfo, requestID, islast)
         {
-            this.o = data;
+            this.SettlementInfo = data;
         }
     }
 

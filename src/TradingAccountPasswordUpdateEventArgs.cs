@@ -2,12 +2,12 @@ namespace GalraZo.CTPInterop
 {
     public class TradingAccountPasswordUpdateEventArgs : CTPEventArgs
     {
-        public CThostFtdcTradingAccountPasswordUpdateField field;
+        public CThostFtdcTradingAccountPasswordUpdateField TradingAccountPasswordUpdate;
 
         internal TradingAccountPasswordUpdateEventArgs(CThostFtdcTradingAccountPasswordUpdateField data, CTPResponseInfo rspInfo, int requestID, bool islast) :
             base(rspInfo, requestID, islast)
         {
-            this.field = data;
+            this.TradingAccountPasswordUpdate = data;
         }
     }
 

@@ -2,12 +2,12 @@ namespace GalraZo.CTPInterop
 {
     public class UserPasswordUpdateEventArgs : CTPEventArgs
     {
-        public CThostFtdcUserPasswordUpdateField field;
+        public CThostFtdcUserPasswordUpdateField UserPasswordUpdate;
 
         internal UserPasswordUpdateEventArgs(CThostFtdcUserPasswordUpdateField data, CTPResponseInfo rspInfo, int requestID, bool islast) :
             base(rspInfo, requestID, islast)
         {
-            this.field = data;
+            this.UserPasswordUpdate = data;
         }
     }
 

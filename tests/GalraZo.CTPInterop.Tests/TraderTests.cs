@@ -102,15 +102,15 @@ namespace GalraZo.CTPInterop.Tests
             using (var trader = LoggedIn("000001"))
             {
                 var chunks = AwaitAll<QuerySettlementInfoEventArgs>(h => trader.QuerySettlementInfoResponse += (t, a) => h(a), trader.QuerySettlementInfo);
-                Assert.Equal(Enumerable.Range(1, chunks.Count), chunks.Select(c => c.o.SequenceNo));
-                string statement = string.Concat(chunks.Select(c => GB2312(c.o.Content)));
+                Assert.Equal(Enumerable.Range(1, chunks.Count), chunks.Select(c => c.SettlementInfo.SequenceNo));
+                string statement = string.Concat(chunks.Select(c => GB2312(c.SettlementInfo.Content)));
                 Assert.Contains("投资者: 000001", statement);
                 Assert.Contains("期初结存: 1000000.00", statement);
 
                 var today = AwaitAll<QuerySettlementInfoEventArgs>(h => trader.QuerySettlementInfoResponse += (t, a) => h(a), () => trader.QuerySettlementInfo(DateTime.Now));
-                Assert.Equal(statement, string.Concat(today.Select(c => GB2312(c.o.Content))));
+                Assert.Equal(statement, string.Concat(today.Select(c => GB2312(c.SettlementInfo.Content))));
                 var otherDay = AwaitAll<QuerySettlementInfoEventArgs>(h => trader.QuerySettlementInfoResponse += (t, a) => h(a), () => trader.QuerySettlementInfo(DateTime.Now.AddDays(-3)));
-                Assert.Null(Assert.Single(otherDay).o.Content);
+                Assert.Null(Assert.Single(otherDay).SettlementInfo.Content);
             }
         }
 
