@@ -37,7 +37,7 @@ namespace GalraZo.CTPInterop
             reqUserLogin.UserID = InvestorID;
             reqUserLogin.Password = password;
 
-            int ret = CTPWrapper.MarketDataReqUserLogin(_instance, reqUserLogin, ++nRequestID);
+            CTPWrapper.MarketDataReqUserLogin(_instance, reqUserLogin, ++nRequestID);
         }
 
         public void Dispose()

@@ -262,7 +262,7 @@ namespace GalraZo.CTPInterop
                 AuthCode = authCode,
                 AppID = appID
             };
-            int ret = CTPWrapper.TraderReqAuthenticate(_instance, req, ++_nRequestId);
+            CTPWrapper.TraderReqAuthenticate(_instance, req, ++_nRequestId);
         }
 
         /// <summary>
@@ -278,7 +278,7 @@ namespace GalraZo.CTPInterop
                 UserID = InvestorID,
                 Password = password
             };
-            int ret = CTPWrapper.TraderReqUserLogin(_instance, req, ++_nRequestId);
+            CTPWrapper.TraderReqUserLogin(_instance, req, ++_nRequestId);
         }
 
         /// <summary>
@@ -293,7 +293,7 @@ namespace GalraZo.CTPInterop
                 OldPassword = oldPassword,
                 NewPassword = newPassword
             };
-            int ret = CTPWrapper.TraderReqUserPasswordUpdate(_instance, field, ++_nRequestId);
+            CTPWrapper.TraderReqUserPasswordUpdate(_instance, field, ++_nRequestId);
         }
 
         /// <summary>
@@ -306,7 +306,7 @@ namespace GalraZo.CTPInterop
                 BrokerID = BrokerID,
                 InvestorID = InvestorID
             };
-            int ret = CTPWrapper.TraderReqQryTradingAccount(_instance, field, ++_nRequestId);
+            CTPWrapper.TraderReqQryTradingAccount(_instance, field, ++_nRequestId);
         }
 
         /// <summary>
@@ -319,7 +319,7 @@ namespace GalraZo.CTPInterop
                 BrokerID = BrokerID,
                 InvestorID = InvestorID
             };
-            int ret = CTPWrapper.TraderReqSettlementInfoConfirm(_instance, field, ++_nRequestId);
+            CTPWrapper.TraderReqSettlementInfoConfirm(_instance, field, ++_nRequestId);
         }
 
         /// <summary>
@@ -370,7 +370,7 @@ namespace GalraZo.CTPInterop
                     IsAutoSuspend = true,
                     UserForceClose = false,
                 };
-                int ret = CTPWrapper.TraderReqOrderInsert(_instance, order, ++_nRequestId);
+                CTPWrapper.TraderReqOrderInsert(_instance, order, ++_nRequestId);
                 return order;
             }
         }
@@ -401,7 +401,7 @@ namespace GalraZo.CTPInterop
                     UserForceClose = false,
                 };
                 _currentOrderRef++;
-                int ret = CTPWrapper.TraderReqOrderInsert(_instance, order, ++_nRequestId);
+                CTPWrapper.TraderReqOrderInsert(_instance, order, ++_nRequestId);
                 return order;
             }
         }
@@ -424,7 +424,7 @@ namespace GalraZo.CTPInterop
                 InstrumentID = order.InstrumentID,
                 ActionFlag = ActionFlagType.Delete
             };
-            int ret = CTPWrapper.TraderReqOrderAction(_instance, field, ++_nRequestId);
+            CTPWrapper.TraderReqOrderAction(_instance, field, ++_nRequestId);
         }
 
         /// <summary>
@@ -435,7 +435,7 @@ namespace GalraZo.CTPInterop
             CThostFtdcQryInvestorPositionField field = new CThostFtdcQryInvestorPositionField();
             field.BrokerID = this.BrokerID;
             field.InvestorID = this.InvestorID;
-            int ret = CTPWrapper.TraderReqQryInvestorPosition(_instance, field, ++_nRequestId);
+            CTPWrapper.TraderReqQryInvestorPosition(_instance, field, ++_nRequestId);
         }
 
         /// <summary>
@@ -448,7 +448,7 @@ namespace GalraZo.CTPInterop
             field.BrokerID = this.BrokerID;
             field.InvestorID = this.InvestorID;
             field.InstrumentID = instrumentId;
-            int ret = CTPWrapper.TraderReqQryInvestorPosition(_instance, field, ++_nRequestId);
+            CTPWrapper.TraderReqQryInvestorPosition(_instance, field, ++_nRequestId);
         }
 
         /// <summary>
@@ -459,7 +459,7 @@ namespace GalraZo.CTPInterop
             CThostFtdcQryInvestorPositionDetailField field = new CThostFtdcQryInvestorPositionDetailField();
             field.BrokerID = this.BrokerID;
             field.InvestorID = this.InvestorID;
-            int ret = CTPWrapper.TraderReqQryInvestorPositionDetail(_instance, field, ++_nRequestId);
+            CTPWrapper.TraderReqQryInvestorPositionDetail(_instance, field, ++_nRequestId);
         }
 
         /// <summary>
@@ -470,7 +470,7 @@ namespace GalraZo.CTPInterop
             CThostFtdcQryOrderField field = new CThostFtdcQryOrderField();
             field.BrokerID = BrokerID;
             field.InvestorID = this.InvestorID;
-            int ret = CTPWrapper.TraderReqQryOrder(_instance, field, ++_nRequestId);
+            CTPWrapper.TraderReqQryOrder(_instance, field, ++_nRequestId);
         }
 
         /// <summary>
@@ -481,7 +481,7 @@ namespace GalraZo.CTPInterop
             CThostFtdcQryTradingCodeField field = new CThostFtdcQryTradingCodeField();
             field.BrokerID = this.BrokerID;
             field.InvestorID = this.InvestorID;
-            int ret = CTPWrapper.TraderReqQryTradingCode(_instance, field, ++_nRequestId);
+            CTPWrapper.TraderReqQryTradingCode(_instance, field, ++_nRequestId);
         }
 
         /// <summary>
@@ -497,7 +497,7 @@ namespace GalraZo.CTPInterop
                 TradingDay = date.ToString("yyyyMMdd")
             };
 
-            int ret = CTPWrapper.TraderReqQrySettlementInfo(_instance, field, ++_nRequestId);
+            CTPWrapper.TraderReqQrySettlementInfo(_instance, field, ++_nRequestId);
         }
 
         /// <summary>
@@ -512,7 +512,7 @@ namespace GalraZo.CTPInterop
                 TradingDay = ""
             };
 
-            int ret = CTPWrapper.TraderReqQrySettlementInfo(_instance, field, ++_nRequestId);
+            CTPWrapper.TraderReqQrySettlementInfo(_instance, field, ++_nRequestId);
         }
 
         /// <summary>
@@ -523,7 +523,7 @@ namespace GalraZo.CTPInterop
             CThostFtdcQryInvestorField field = new CThostFtdcQryInvestorField();
             field.BrokerID = this.BrokerID;
             field.InvestorID = this.InvestorID;
-            int ret = CTPWrapper.TraderReqQryInvestor(_instance, field, ++_nRequestId);
+            CTPWrapper.TraderReqQryInvestor(_instance, field, ++_nRequestId);
         }
 
         /// <summary>
@@ -533,7 +533,7 @@ namespace GalraZo.CTPInterop
         {
             CThostFtdcQryInstrumentField field = new CThostFtdcQryInstrumentField();
             field.InstrumentID = instrumentID;
-            int ret = CTPWrapper.TraderReqQryInstrument(_instance, field, ++_nRequestId);
+            CTPWrapper.TraderReqQryInstrument(_instance, field, ++_nRequestId);
         }
 
         /// <summary>
@@ -550,7 +550,7 @@ namespace GalraZo.CTPInterop
             field.HedgeFlag = hedgeFlag;
             field.InstrumentID = instrumentID;
             field.InvestorID = investorID;
-            int ret = CTPWrapper.TraderReqQryInstrumentMarginRate(_instance, field, ++_nRequestId);
+            CTPWrapper.TraderReqQryInstrumentMarginRate(_instance, field, ++_nRequestId);
         }
 
         /// <summary>
@@ -561,7 +561,7 @@ namespace GalraZo.CTPInterop
             CThostFtdcQryInvestorPositionCombineDetailField field = new CThostFtdcQryInvestorPositionCombineDetailField();
             field.BrokerID = BrokerID;
             field.InvestorID = InvestorID;
-            int ret = CTPWrapper.TraderReqQryInvestorPositionCombineDetail(_instance, field, ++_nRequestId);
+            CTPWrapper.TraderReqQryInvestorPositionCombineDetail(_instance, field, ++_nRequestId);
         }
 
 
@@ -573,7 +573,7 @@ namespace GalraZo.CTPInterop
             CThostFtdcQryTradeField field = new CThostFtdcQryTradeField();
             field.BrokerID = this.BrokerID;
             field.InvestorID = this.InvestorID;
-            int ret = CTPWrapper.TraderReqQryTrade(_instance, field, ++_nRequestId);
+            CTPWrapper.TraderReqQryTrade(_instance, field, ++_nRequestId);
         }
 
         /// <summary>
@@ -586,7 +586,7 @@ namespace GalraZo.CTPInterop
             {
                 InstrumentID = instrumentID
             };
-            int ret = CTPWrapper.TraderReqQryDepthMarketData(_instance, field, ++_nRequestId);
+            CTPWrapper.TraderReqQryDepthMarketData(_instance, field, ++_nRequestId);
         }
 
         /// <summary>
@@ -597,7 +597,7 @@ namespace GalraZo.CTPInterop
         {
             CThostFtdcQryExchangeField field = new CThostFtdcQryExchangeField();
             field.ExchangeID = exchangeID;
-            int ret = CTPWrapper.TraderReqQryExchange(_instance, field, ++_nRequestId);
+            CTPWrapper.TraderReqQryExchange(_instance, field, ++_nRequestId);
         }
 
         /// <summary>
@@ -612,7 +612,7 @@ namespace GalraZo.CTPInterop
             field.BrokerID = brokerID;
             field.InstrumentID = instrumentID;
             field.InvestorID = investorID;
-            int ret = CTPWrapper.TraderReqQryInstrumentCommissionRate(_instance, field, ++_nRequestId);
+            CTPWrapper.TraderReqQryInstrumentCommissionRate(_instance, field, ++_nRequestId);
         }
 
 
@@ -740,7 +740,6 @@ namespace GalraZo.CTPInterop
                     CThostFtdcRspInfoField RspInfo = PInvokeUtility<CThostFtdcRspInfoField>.GetObjectFromIntPtr(pRspInfo);
                     if (RspInfo.ErrorID != 0)
                     {
-                        string ErrMsg = PInvokeUtility.GetGB2312String(RspInfo.ErrorMsg);
                         return true;
                     }
                     return false;
@@ -789,11 +788,9 @@ namespace GalraZo.CTPInterop
             internal void OnAuthenticate(IntPtr pRspAuthenticate, IntPtr pRspInfo, int nRequestID, bool bIsLast)
             {
                 CThostFtdcRspAuthenticateField RspAuthenticate = PInvokeUtility<CThostFtdcRspAuthenticateField>.GetObjectFromIntPtr(pRspAuthenticate);
-                DateTime beginTime = DateTime.Now;
-                int durationMicSec = 0;
                 if (trader.AuthenticateResponse != null)
                 {
-                    trader.AuthenticateResponse(trader, new AuthenticateEventArgs((object)pRspAuthenticate,
+                    trader.AuthenticateResponse(trader, new AuthenticateEventArgs(pRspAuthenticate,
                         new CTPResponseInfo(pRspInfo), nRequestID, bIsLast, RspAuthenticate));
                 }
             }
@@ -804,8 +801,6 @@ namespace GalraZo.CTPInterop
             internal void OnUserLogin(IntPtr pRspUserLogin, IntPtr pRspInfo, int nRequestID, bool bIsLast)
             {
                 CThostFtdcRspUserLoginField RspUserLogin = PInvokeUtility<CThostFtdcRspUserLoginField>.GetObjectFromIntPtr(pRspUserLogin);
-                DateTime beginTime = DateTime.Now;
-                int durationMicSec = 0;
 
                 if (!IsResponseError(pRspInfo))
                 {
@@ -822,7 +817,7 @@ namespace GalraZo.CTPInterop
                 if (trader.UserLoginResponse != null)
                 {
                     trader.UserLoginResponse(trader,
-                       new UserLoginEventArgs((object)pRspUserLogin, new CTPResponseInfo(pRspInfo),
+                       new UserLoginEventArgs(pRspUserLogin, new CTPResponseInfo(pRspInfo),
                        nRequestID, bIsLast, RspUserLogin));
                 }
             }
@@ -911,9 +906,7 @@ namespace GalraZo.CTPInterop
             {
                 if (!IsResponseError(pRspInfo))
                 {
-                    CThostFtdcSettlementInfoConfirmField SettlementInfoConfirm = PInvokeUtility<CThostFtdcSettlementInfoConfirmField>.GetObjectFromIntPtr(pSettlementInfoConfirm);
                     trader.isSettlementConfirm = true;
-                    CTPResponseInfo info = new CTPResponseInfo(pRspInfo);
                 }
                 if (trader.SettlementInfoConfirmResponse != null)
                     trader.SettlementInfoConfirmResponse(trader, new SettlementInfoConfirmEventArgs(pSettlementInfoConfirm,
@@ -1132,10 +1125,6 @@ namespace GalraZo.CTPInterop
             /// </summary>
             internal void OnQuerySettlementInfoConfirm(IntPtr pSettlementInfoConfirm, IntPtr pRspInfo, int nRequestID, bool bIsLast)
             {
-                if (!IsResponseError(pRspInfo))
-                {
-                    CThostFtdcSettlementInfoConfirmField SettlementInfoConfirm = PInvokeUtility<CThostFtdcSettlementInfoConfirmField>.GetObjectFromIntPtr(pSettlementInfoConfirm);
-                }
             }
 
             /// <summary>
